@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class Butonsifirla : MonoBehaviour
+{
+
+    private buton btn;
+    public float donmeacisi;
+    private bool bir;
+
+    public bool gectimi;
+    void Start()
+    {
+        btn = FindObjectOfType<buton>();
+    }
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if ((!gectimi) && other.tag == "Player")
+        {
+
+            // Turns the first buton found at Start, again on every Player entry while gectimi
+            // stays false.
+            btn.transform.Rotate(new Vector3(0, 0, donmeacisi));
+            btn.gectimi = false;
+        }
+
+    }
+
+
+
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+
+public class WaitAndDestroy : MonoBehaviour
+{
+    public bool direkyoket = false;
+    public bool icinde;
+    public int saniye = 6;
+    public bool beklesahnegonder;
+    void Start(){
+        if(direkyoket)
+        {
+            Invoke ("Yoket2", saniye);
+        }
+        if (beklesahnegonder)
+        {
+            Invoke("Yoket3", saniye);
+            PlayerPrefs.SetInt ("kalite", 0);
+        }
+    }
+    void OnTriggerStay2D(Collider2D other){
+        if(other.tag == "Player"){
+            icinde = true;
+            Debug.Log("temas");
+            // This runs every physics step while the player stays, so timers pile up; any that
+            // fires while the player is still inside destroys the object.
+            Invoke("Yoket",saniye);
+         
+
+        }
+        
+    }
+    void OnTriggerExit2D(Collider2D other){
+        if(other.tag == "Player"){
+   
+            icinde = false;
+            
+            
+        }
+        
+    }
+    void Yoket(){
+        if(icinde){
+            Destroy(gameObject);
+            Debug.Log("temas");
+            
+        }
+    }
+    void Yoket2 ()
+    {
+        Destroy (gameObject);
+    }
+    void Yoket3 ()
+    {
+        // Only the key's presence counts, not its stored value.
+        if (PlayerPrefs.HasKey ("hikayebitti")) {
+            Application.LoadLevel(1);
+        } else {
+            Application.LoadLevel("hikaye");
+        }
+    }
+}
