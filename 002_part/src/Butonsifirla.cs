@@ -6,14 +6,14 @@ using UnityEngine.UI;
 public class Butonsifirla : MonoBehaviour
 {
 
-    private buton btn;
+    private Kapiac btn;
     public float donmeacisi;
     private bool bir;
 
     public bool gectimi;
     void Start()
     {
-        btn = FindObjectOfType<buton>();
+        btn = FindObjectOfType<Kapiac>();
     }
 
     private void OnTriggerEnter2D(Collider2D other)
@@ -21,7 +21,7 @@ public class Butonsifirla : MonoBehaviour
         if ((!gectimi) && other.tag == "Player")
         {
 
-            // Turns the first buton found at Start, again on every Player entry while gectimi
+            // Turns the first Kapiac found at Start, again on every Player entry while gectimi
             // stays false.
             btn.transform.Rotate(new Vector3(0, 0, donmeacisi));
             btn.gectimi = false;

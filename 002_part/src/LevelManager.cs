@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LevelManager : MonoBehaviour
+{
+    public GameObject currentCheckpoint;
+
+    public void RespawnPlayer()
+    {
+        GameObject.FindGameObjectWithTag("Player").transform.position = currentCheckpoint.transform.position;
+    }
+}
