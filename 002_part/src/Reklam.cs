@@ -5,7 +5,7 @@ public class Reklam : MonoBehaviour
 {
     public void Goster()
     {
-        // No ads in the full version, marked as BadConnection reads it.
+        // The full version ("full" == 1, as BadConnection reads it) has no ads.
         if (PlayerPrefs.GetInt("full") != 1)
             Advertisement.Show();
     }
