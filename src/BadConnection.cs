@@ -16,14 +16,14 @@ public class BadConnection : MonoBehaviour {
             // interval, removal at 1 second comes before any check.
             Invoke("yoket", 1);
         }
-        coroutine = WaitAndPrint(inspecttime);
+        coroutine = WaitAndCheck(inspecttime);
         StartCoroutine(coroutine);
 	}
     void yoket()
     {
         Destroy(this);
     }
-    private IEnumerator WaitAndPrint(float waitTime)
+    private IEnumerator WaitAndCheck(float waitTime)
     {
         // The first check runs only after one interval, then repeats every interval.
         while (true)

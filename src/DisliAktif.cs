@@ -15,18 +15,18 @@ public class DisliAktif : MonoBehaviour {
     {
         if (dislidonn)
         {
-            dislidonme[] dislib = GetComponentsInChildren<dislidonme>();
-            foreach (dislidonme dislibb in dislib)
+            dislidonme[] disliler = GetComponentsInChildren<dislidonme>();
+            foreach (dislidonme disli in disliler)
             {
-                dislibb.enabled = false;
+                disli.enabled = false;
             }
         }
         if (wypoint)
         {
-            waypointcs[] wypointb = GetComponentsInChildren<waypointcs>();
-            foreach (waypointcs wypointbb in wypointb)
+            waypointcs[] waypointler = GetComponentsInChildren<waypointcs>();
+            foreach (waypointcs waypoint in waypointler)
             {
-                wypointbb.enabled = false;
+                waypoint.enabled = false;
             }
         }
        
@@ -41,18 +41,18 @@ public class DisliAktif : MonoBehaviour {
             {
                 // Children are looked up again on each entry, so scripts added later are included
                 // too.
-                dislidonme[] dislib = GetComponentsInChildren<dislidonme>();
-                foreach (dislidonme dislibb in dislib)
+                dislidonme[] disliler = GetComponentsInChildren<dislidonme>();
+                foreach (dislidonme disli in disliler)
                 {
-                    dislibb.enabled = true;
+                    disli.enabled = true;
                 }
             }
             if (wypoint)
             {
-                waypointcs[] wypointb = GetComponentsInChildren<waypointcs>();
-                foreach (waypointcs wypointbb in wypointb)
+                waypointcs[] waypointler = GetComponentsInChildren<waypointcs>();
+                foreach (waypointcs waypoint in waypointler)
                 {
-                    wypointbb.enabled = true;
+                    waypoint.enabled = true;
                 }
             }
           
@@ -69,18 +69,18 @@ public class DisliAktif : MonoBehaviour {
         {
             if (dislidonn)
             {
-                dislidonme[] dislib = GetComponentsInChildren<dislidonme>();
-                foreach (dislidonme dislibb in dislib)
+                dislidonme[] disliler = GetComponentsInChildren<dislidonme>();
+                foreach (dislidonme disli in disliler)
                 {
-                    dislibb.enabled = false;
+                    disli.enabled = false;
                 }
             }
             if (wypoint)
             {
-                waypointcs[] wypointb = GetComponentsInChildren<waypointcs>();
-                foreach (waypointcs wypointbb in wypointb)
+                waypointcs[] waypointler = GetComponentsInChildren<waypointcs>();
+                foreach (waypointcs waypoint in waypointler)
                 {
-                    wypointbb.enabled = false;
+                    waypoint.enabled = false;
                 }
             }
            

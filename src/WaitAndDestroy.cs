@@ -9,11 +9,11 @@ public class WaitAndDestroy : MonoBehaviour
     void Start(){
         if(direkyoket)
         {
-            Invoke ("Yoket2", saniye);
+            Invoke ("DirekYoket", saniye);
         }
         if (beklesahnegonder)
         {
-            Invoke("Yoket3", saniye);
+            Invoke("SahneGonder", saniye);
             PlayerPrefs.SetInt ("kalite", 0);
         }
     }
@@ -45,11 +45,11 @@ public class WaitAndDestroy : MonoBehaviour
             
         }
     }
-    void Yoket2 ()
+    void DirekYoket ()
     {
         Destroy (gameObject);
     }
-    void Yoket3 ()
+    void SahneGonder ()
     {
         // Only the key's presence counts, not its stored value.
         if (PlayerPrefs.HasKey ("hikayebitti")) {

@@ -14,7 +14,7 @@ public class splashkill : MonoBehaviour {
     private oluncesifirla sifirlaScriptleri;
 
     private CnControls.DpadAxis dpad;
-    private PlayerControlkler fury;
+    private PlayerControlkler oyuncu;
     private Reklam rek;
 	
 	private playMusic ses;
@@ -40,7 +40,7 @@ public class splashkill : MonoBehaviour {
         if (other.tag == "Player")
         {
             // Burada programın bekleme süresini başlatıyoruz.
-            StartCoroutine(WaitAndPrint(saniye));
+            StartCoroutine(WaitAndRespawn(saniye));
 
             Time.timeScale = 0.01f;
 
@@ -56,9 +56,9 @@ public class splashkill : MonoBehaviour {
         dpad.levelac();
 		
 	
-		fury = GameObject.FindObjectOfType<PlayerControlkler>();
+		oyuncu = GameObject.FindObjectOfType<PlayerControlkler>();
 		
-		fury.maxSpeed = 0f;
+		oyuncu.maxSpeed = 0f;
 			
 			rek = GameObject.FindObjectOfType<Reklam>();
 
@@ -75,10 +75,10 @@ public class splashkill : MonoBehaviour {
     void butonAktiflestir()
     {
 		
-		fury = GameObject.FindObjectOfType<PlayerControlkler>();
+		oyuncu = GameObject.FindObjectOfType<PlayerControlkler>();
 		
 		// Undoes the zero speed set on death.
-		fury.maxSpeed = 8f;
+		oyuncu.maxSpeed = 8f;
         // Sahnedeki DpadAxis tipinde tüm objeleri bul
         CnControls.DpadAxis[] dpadAxes = GameObject.FindObjectsOfType<CnControls.DpadAxis>();
 
@@ -89,7 +89,7 @@ public class splashkill : MonoBehaviour {
         }
     }
 
-    IEnumerator WaitAndPrint(float waitTime)
+    IEnumerator WaitAndRespawn(float waitTime)
     {
         // waitTime saniye boyunca bekle
         yield return new WaitForSeconds(waitTime);
