@@ -5,11 +5,9 @@ using UnityEngine;
 [Serializable]
 public class flick : MonoBehaviour
 {
-	public float flickerspeed;
+	public float flickerspeed = 0.07f;
 
 	public int randomizer;
-
-	public flick() => flickerspeed = 0.07f;
 
 	public virtual IEnumerator Main()
 	{
