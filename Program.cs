@@ -11,51 +11,51 @@ var body = Get<Rigidbody2D>("Player");
 bool Left(string name) => GameObject.Find(name) != null;
 
 Engine.Run(0.5f);
-Debug.Log($"1 torch light on: {Get<Light>("Torch").enabled}");
+Debug.Log($"torch light on: {Get<Light>("Torch").enabled}");
 Get<DpadAxis>("Dpad").Press();
 Engine.Run(0.1f);
-Debug.Log($"9 d-pad held: player x velocity {body.velocity.x}");
+Debug.Log($"d-pad held: player x velocity {body.velocity.x}");
 Send("Pusher", Get<Collider2D>("Box"));
-Debug.Log($"2 box in: pusher x velocity {Get<Rigidbody2D>("Pusher").velocity.x}, box limit shown {Left("Box limit")}");
+Debug.Log($"box in: pusher x velocity {Get<Rigidbody2D>("Pusher").velocity.x}, box limit shown {Left("Box limit")}");
 var screen = Get<BadConnection>("Connection check").reklamhatascr;
 Application.internetReachability = NetworkReachability.NotReachable;
 Engine.Run(3);
-Debug.Log($"3 offline 3 s: no-connection screen shown {screen.activeSelf}");
+Debug.Log($"offline 3 s: no-connection screen shown {screen.activeSelf}");
 var lever = Get<Kapiac>("Lever");
 Send("Lever", player);
-Debug.Log($"7 lever: angle {lever.transform.eulerAngles.z}, door animator on {Get<Animator>("Door wings").enabled}");
+Debug.Log($"lever: angle {lever.transform.eulerAngles.z}, door animator on {Get<Animator>("Door wings").enabled}");
 Send("Lever reset", player);
-Debug.Log($"4 lever reset: angle {lever.transform.eulerAngles.z}, pressed {lever.gectimi}");
+Debug.Log($"lever reset: angle {lever.transform.eulerAngles.z}, pressed {lever.gectimi}");
 lever.bitir();
-Debug.Log($"7 bitir: lever tag {lever.tag}, bitti {Get<Animator>("Door wings").GetBool("bitti")}");
+Debug.Log($"bitir: lever tag {lever.tag}, bitti {Get<Animator>("Door wings").GetBool("bitti")}");
 Send("Gear area", player);
 Engine.Run(1);
 Send("Gear area", player, "OnTriggerExit2D");
 Engine.Run(1);
-Debug.Log($"5 gear area 1 s in, 1 s out: gear angle {GameObject.Find("Gear").transform.eulerAngles.z}, platform x {GameObject.Find("Platform").transform.position.x}");
+Debug.Log($"gear area 1 s in, 1 s out: gear angle {GameObject.Find("Gear").transform.eulerAngles.z}, platform x {GameObject.Find("Platform").transform.position.x}");
 Send("Breakable", new Collision2D(new Vector2(0, 3)), "OnCollisionEnter2D");
-Debug.Log($"6 hit: crate left {Left("Crate")}");
+Debug.Log($"hit: crate left {Left("Crate")}");
 Send("Spikes", player, "OnTriggerStay2D");
 Engine.Run(1.1f);
-Debug.Log($"8 player stayed: spikes left {Left("Spikes")}, bridge left {Left("Bridge")}");
+Debug.Log($"player stayed: spikes left {Left("Spikes")}, bridge left {Left("Bridge")}");
 Send("Jump pad", player);
-Debug.Log($"10 jump pad: player x velocity {body.velocity.x}");
+Debug.Log($"jump pad: player x velocity {body.velocity.x}");
 var rock = GameObject.Find("Rock").transform;
 rock.position = new Vector3(5, 5, 0);
 Send("Death zone", player);
 var control = Get<PlayerControlkler>("Player");
-Debug.Log($"9 death: time scale {Time.timeScale}, olum {Get<Animator>("Main Camera").GetBool("olum")}, max speed {control.maxSpeed}, ads {Advertisement.requests}");
+Debug.Log($"death: time scale {Time.timeScale}, olum {Get<Animator>("Main Camera").GetBool("olum")}, max speed {control.maxSpeed}, ads {Advertisement.requests}");
 Engine.Run(1.1f);
-Debug.Log($"9 respawn: time scale {Time.timeScale}, player {player.transform.position}, rock {rock.position}");
+Debug.Log($"respawn: time scale {Time.timeScale}, player {player.transform.position}, rock {rock.position}");
 Engine.Run(2);
-Debug.Log($"9 2 s later: max speed {control.maxSpeed}");
+Debug.Log($"2 s later: max speed {control.maxSpeed}");
 var splash = Add<WaitAndDestroy>("Splash");
 splash.beklesahnegonder = true;
 splash.saniye = 1;
 Engine.Run(1.1f);
-Debug.Log($"8 splash: kalite {PlayerPrefs.GetInt("kalite")}, level {Application.loadedLevelName}");
+Debug.Log($"splash: kalite {PlayerPrefs.GetInt("kalite")}, level {Application.loadedLevelName}");
 
-// The example level, one object for each of the game's jobs; the tests build it too.
+// The example level, one object for each thing the scripts do; the tests build it too.
 public static class Level
 {
     public static void Build()

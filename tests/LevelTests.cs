@@ -5,11 +5,11 @@ using Xunit;
 using static Level;
 
 // The scene is static: one class, so the tests run one at a time, each in a new level.
-public class JobTests
+public class LevelTests
 {
     readonly Collider2D player, box;
 
-    public JobTests()
+    public LevelTests()
     {
         Engine.Reset();
         Level.Build();
